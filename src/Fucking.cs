@@ -1,0 +1,42 @@
+using System.Collections.Generic;
+using GameData;
+using RundownDataBlock = GameData.RundownDataBlock;
+
+namespace CustomRundownLabels;
+
+public class fucking
+{
+    public bool UseCustomNames { get; set; }
+    public List<string> Labels { get; set; }
+
+    public fucking()
+    {
+        Labels = new()
+        {
+            "R1",
+            "R7",
+            "R2",
+            "R3",
+            "R4",
+            "R5",
+            "R6",
+            "R8"
+        };
+    }
+
+    void nextfucking()
+    {
+        foreach (var rundown in MainMenuGuiLayer.Current.PageRundownNew.m_rundownSelections)
+        {
+            var localId = uint.Parse(rundown.RundownKey.Substring("Local_".Length));
+            if (GameDataBlockBase<RundownDataBlock>.s_blockByID != null &&
+                GameDataBlockBase<RundownDataBlock>.s_blockByID.ContainsKey(localId))
+            {
+                var rundownData = GameDataBlockBase<RundownDataBlock>.s_blockByID[localId];
+                var name = rundownData.StorytellingData.Title.UntranslatedText;
+                Labels.Add(name);
+            }
+        }
+    }
+
+}
