@@ -17,6 +17,7 @@ public class EntryPoint:
     public void Setup()
     {
         Fucking = new("CustomRundownName");
+        if (!Fucking.Settings.UseCustomNames) Fucking.Settings.nextfucking();
         var i = 0;
         foreach (var rundown in MainMenuGuiLayer.Current.PageRundownNew.m_rundownSelections)
         {

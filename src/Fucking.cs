@@ -24,8 +24,9 @@ public class fucking
         };
     }
 
-    void nextfucking()
+    public void nextfucking()
     {
+        Labels.Clear();
         foreach (var rundown in MainMenuGuiLayer.Current.PageRundownNew.m_rundownSelections)
         {
             var localId = uint.Parse(rundown.RundownKey.Substring("Local_".Length));
