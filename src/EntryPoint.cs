@@ -22,7 +22,7 @@ public class EntryPoint:
         foreach (var rundown in MainMenuGuiLayer.Current.PageRundownNew.m_rundownSelections)
         {
             if (rundown.m_altText != null) UnityEngine.Object.Destroy(rundown.m_altText.gameObject);
-            rundown.m_rundownText.text = Fucking.Settings.Labels[i];
+            if (i < Fucking.Settings.Labels.Count) rundown.m_rundownText.text = Fucking.Settings.Labels[i];
             i++;
         }
     }

@@ -2,7 +2,7 @@ using System.Text.Json.Nodes;
 using CustomRundownLabels;
 using Xunit;
 
-// One class: its tests share static state and the settings file, so they run in turn.
+// One class, as its tests share static state and a file.
 public class EntryPointTests
 {
     static readonly string Json = Path.Combine(AppContext.BaseDirectory, "CustomRundownName.json");
@@ -26,9 +26,9 @@ public class EntryPointTests
     public void HandWrittenFile_WithCustomNames_LabelsInOrder_AltTextDestroyedOrNull()
     {
         File.WriteAllText(Json, """{ "UseCustomNames": true, "Labels": [ "A", "B", ], }""");
-        var rundowns = Example.Menu("Deserted", "Infection");
+        var rundowns = Example.Menu("Deserted", "Infection", "Contact");
         rundowns[1].m_altText = null;
-        Assert.Equal(["A", "B"], Labels(rundowns));
-        Assert.True(rundowns[0].m_altText.gameObject.destroyed);
+        Assert.Equal(["A", "B", null], Labels(rundowns));
+        Assert.True(rundowns[2].m_altText.gameObject.destroyed);
     }
 }
