@@ -33,8 +33,7 @@ public class fucking
                 GameDataBlockBase<RundownDataBlock>.s_blockByID.ContainsKey(localId))
             {
                 var rundownData = GameDataBlockBase<RundownDataBlock>.s_blockByID[localId];
-                var name = rundownData.StorytellingData.Title.UntranslatedText;
-                Labels.Add(name);
+                Labels.Add(rundownData.StorytellingData.Title.UntranslatedText);
             }
         }
     }
